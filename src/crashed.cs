@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class crashed : MonoBehaviour
+{
+	public Texture2D tryama;
+	public void  Start (){
+	// The panel is centred on its anchor and sized from screen width. For width 800 the inset is
+	// about x -153.5, y -66, width 306.7, height 160.
+	guiTexture.pixelInset = new Rect((-Screen.width/5.21f ),(-Screen.width/12 ),(Screen.width/2.608f ),Screen.width/5); 
+
+		// Language 2 swaps in the translated crash image.
+		if (PlayerPrefs.GetInt("dil")==2)
+{
+guiTexture.texture=tryama;
+}
+	} 
+	public void  Update (){} 
+}
