@@ -99,21 +99,33 @@ public class CarTests : Scene
 	}
 
 	[Theory]
-	[InlineData(1, 0f, 345.6f, 0f)]
-	[InlineData(2, 90f, 14.4f, 0f)]
-	[InlineData(3, 90f, 14.4f, 0f)]
-	[InlineData(4, 90f, 14.4f, 0f)]
-	[InlineData(5, 90f, 14.4f, 345.6f)]
-	public void WheelMeshesShowTheSteerAngleAndSpinFromRpm(int model, float yawOffset, float frontSpin, float secondPairSpin)
+	[InlineData(1, false, 0f, 331.2f, 0f)]
+	[InlineData(1, true, 0f, 331.2f, 0f)]
+	[InlineData(2, false, 90f, 28.8f, 0f)]
+	[InlineData(2, true, 90f, 28.8f, 0f)]
+	[InlineData(3, false, 90f, 28.8f, 0f)]
+	[InlineData(3, true, 90f, 28.8f, 0f)]
+	[InlineData(4, false, 90f, 28.8f, 0f)]
+	[InlineData(4, true, 90f, 28.8f, 0f)]
+	[InlineData(5, false, 90f, 28.8f, 331.2f)]
+	[InlineData(5, true, 90f, 28.8f, 331.2f)]
+	public void FrontWheelsFollowTheSteeringWheelAndMeshesSpinFromRpm(int model, bool touch, float yawOffset, float frontSpin, float secondPairSpin)
 	{
 		Level(model);
-		Run("mouse 130.19284 342.89358 down", "frames 1", "mouse 230.19284 242.89358");
 		foreach (string wheel in new[] { "wheelFL", "wheelFR", "wheelRL", "wheelRR", "wheelRL2", "wheelRR2" })
 		{
 			Run($"set {wheel} WheelCollider rpm 120");
 		}
-		Run("frames 1");
-		float steer = -Get<Direksiyon>("Direksiyon").EgimiAl() / 8f;
+		Run($"set Direksiyon Direksiyon enabled {!touch}");
+		if (touch)
+		{
+			Turn(Centre, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", 1);
+		}
+		else
+		{
+			Turn(Centre, "mouse {0} {1} down", "mouse {0} {1}", 1);
+		}
+		float steer = -(touch ? Get<DireksiyonAndroid>("Direksiyon").EgimiAl() : Get<Direksiyon>("Direksiyon").EgimiAl()) / 8f;
 		Assert.Equal(11.25f, steer, 2);
 		foreach (string front in new[] { "wheelFL", "wheelFR" })
 		{
@@ -123,8 +135,8 @@ public class CarTests : Scene
 			Assert.Equal(steerAngle + yawOffset, mesh.y, 3);
 			Assert.Equal(frontSpin, mesh.z, 3);
 		}
-		Assert.Equal(345.6f, Get<Transform>("wheelRLTrans").localEulerAngles.z, 3);
-		Assert.Equal(345.6f, Get<Transform>("wheelRRTrans").localEulerAngles.z, 3);
+		Assert.Equal(331.2f, Get<Transform>("wheelRLTrans").localEulerAngles.z, 3);
+		Assert.Equal(331.2f, Get<Transform>("wheelRRTrans").localEulerAngles.z, 3);
 		Assert.Equal(secondPairSpin, Get<Transform>("wheelRLTrans2").localEulerAngles.z, 3);
 		Assert.Equal(secondPairSpin, Get<Transform>("wheelRRTrans2").localEulerAngles.z, 3);
 	}

@@ -13,6 +13,9 @@ using Xunit;
 /// </summary>
 public abstract class Scene
 {
+	// The steering wheel's centre in a level on an 800x600 screen, in bottom-up screen space.
+	protected static readonly Vector2 Centre = new Vector2(130.19284f, 242.89358f);
+
 	private readonly Commands commands = new Commands(TextWriter.Null);
 
 	protected Scene()
@@ -40,15 +43,29 @@ public abstract class Scene
 		return Engine.scene.Find(o => o.name == name).GetComponent<T>();
 	}
 
-	// Grabs a wheel at its top, then drags it clockwise a frame a step: a quarter turn right, then on
-	// past a full turn.
-	protected void Turn(Vector2 centre, string grab, string drag, int steps)
+	// Grabs a wheel at its top, then drags it a frame a step, clockwise for sense 1 and the other way
+	// for -1: a quarter turn, then on past a full turn.
+	protected void Turn(Vector2 centre, string grab, string drag, int steps, int sense = 1)
 	{
-		float[] x = { 0f, 100f, 1f, -100f, 0f, 100f };
+		float[] x = { 0f, 100f, 1f, -100f, -1f, 100f };
 		float[] y = { 100f, 0f, -100f, 0f, 100f, 0f };
 		for (int i = 0; i <= steps; i++)
 		{
-			Run(string.Format(i == 0 ? grab : drag, centre.x + x[i], centre.y + y[i]), "frames 1");
+			Run(string.Format(i == 0 ? grab : drag, centre.x + sense * x[i], centre.y + y[i]), "frames 1");
+		}
+	}
+
+	// Turns a wheel to its stop each way; let go, it springs back 8 degrees a frame to 0.
+	protected void TurnToBothStops(Func<float> egim, Vector2 centre, string grab, string drag, string release)
+	{
+		foreach (int sense in new[] { 1, -1 })
+		{
+			Turn(centre, grab, drag, 5, sense);
+			Assert.Equal(-360f * sense, egim());
+			Run(string.Format(release, centre.x + sense * 100f, centre.y), "frames 1", "frames 1");
+			Assert.Equal(-352f * sense, egim(), 3);
+			Run("frames 44");
+			Assert.Equal(0f, egim());
 		}
 	}
 

@@ -4,9 +4,6 @@ using Xunit;
 
 public class SteeringTests : Scene
 {
-	// The wheel's centre on an 800x600 screen, in bottom-up screen space.
-	private static readonly Vector2 Centre = new Vector2(130.19284f, 242.89358f);
-
 	[Fact]
 	public void MouseWheelTurnsWithTheDragClampsAndSpringsBack()
 	{
@@ -23,13 +20,10 @@ public class SteeringTests : Scene
 		Vector2 pivot = draw.matrix.MultiplyPoint(draw.position.center);
 		Assert.Equal(0f, Vector2.Distance(pivot, draw.position.center), 3);
 
-		Turn(Centre, "mouse {0} {1} down", "mouse {0} {1}", 5);
-		Assert.Equal(-360f, direksiyon.EgimiAl());
-		Assert.Equal(45f, Get<WheelCollider>("wheelFL").steerAngle);
-		Run($"mouse {Centre.x + 100f} {Centre.y} up", "frames 1", "frames 1");
-		Assert.Equal(-352f, direksiyon.EgimiAl(), 3);
-		Run("frames 44");
-		Assert.Equal(0f, direksiyon.EgimiAl());
+		Run($"mouse {Centre.x + 100f} {Centre.y} up", "frames 45");
+		TurnToBothStops(direksiyon.EgimiAl, Centre, "mouse {0} {1} down", "mouse {0} {1}", "mouse {0} {1} up");
+		Turn(Centre, "mouse {0} {1} down", "mouse {0} {1}", 5, -1);
+		Assert.Equal(-45f, Get<WheelCollider>("wheelFL").steerAngle);
 	}
 
 	[Fact]
@@ -41,7 +35,7 @@ public class SteeringTests : Scene
 		Turn(Centre, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", 1);
 		Assert.Equal(-90f, direksiyon.EgimiAl(), 2);
 		Assert.Equal(11.25f, Get<WheelCollider>("wheelFL").steerAngle, 2);
-		Run($"touch 1 {Centre.x + 100f} {Centre.y} Stationary", $"touch 2 {Centre.x - 100f} {Centre.y} Moved", "frames 1");
+		Run($"touch 1 {Centre.x + 100f} {Centre.y} Stationary", $"touch 2 {Centre.x - 100f} {Centre.y - 100f} Moved", "frames 1");
 		Assert.Equal(-90f, direksiyon.EgimiAl(), 2);
 		Run($"touch 1 {Centre.x + 100f} {Centre.y} Ended", "frames 1", "frames 1");
 		Assert.Equal(-82f, direksiyon.EgimiAl(), 2);
@@ -56,9 +50,7 @@ public class SteeringTests : Scene
 		Assert.Equal(230.9f, direksiyon.direksiyonMerkez.y, 1);
 		Turn(direksiyon.direksiyonMerkez, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", 1);
 		Assert.Equal(-90f, direksiyon.EgimiAl(), 2);
-		Turn(direksiyon.direksiyonMerkez, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", 5);
-		Assert.Equal(-360f, direksiyon.EgimiAl());
-		Run($"touch 1 {direksiyon.direksiyonMerkez.x + 100f} {direksiyon.direksiyonMerkez.y} Ended", "frames 1", "frames 1");
-		Assert.Equal(-352f, direksiyon.EgimiAl(), 3);
+		Run($"touch 1 {direksiyon.direksiyonMerkez.x + 100f} {direksiyon.direksiyonMerkez.y} Ended", "frames 45");
+		TurnToBothStops(direksiyon.EgimiAl, direksiyon.direksiyonMerkez, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", "touch 1 {0} {1} Ended");
 	}
 }
