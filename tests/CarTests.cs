@@ -17,39 +17,48 @@ public class CarTests : Scene
 		WheelCollider rr = Get<WheelCollider>("wheelRR");
 		float speed = car.speed;
 		Run("set car CarControleScript ileri true", "frames 1");
-		Assert.Equal((speed, speed, 0f, 0f), (rl.motorTorque, rr.motorTorque, rl.brakeTorque, rr.brakeTorque));
-		speed = car.speed;
-		Run("set vites vites dg false", "frames 1");
-		Assert.Equal((-speed, -speed), (rl.motorTorque, rr.motorTorque));
+		Assert.Equal((speed, speed), (rl.motorTorque, rr.motorTorque));
 		Run("set car CarControleScript ileri false", "set car CarControleScript geri true", "frames 1");
 		Assert.Equal((70f, 70f), (rl.brakeTorque, rr.brakeTorque));
 		Run("set car CarControleScript geri false", "frames 1");
 		Assert.Equal((0f, 0f, 70f, 70f), (rl.motorTorque, rr.motorTorque, rl.brakeTorque, rr.brakeTorque));
 		Run("set car CarControleScript ileri true", "frames 1");
 		Assert.Equal((0f, 0f), (rl.brakeTorque, rr.brakeTorque));
+		Run("set car CarControleScript ileri false", "set car CarControleScript geri true", "frames 1", "set car CarControleScript geri false");
+		speed = car.speed;
+		Run("set vites vites dg false", "set car CarControleScript ileri true", "frames 1");
+		Assert.Equal((-speed, -speed, 0f, 0f), (rl.motorTorque, rr.motorTorque, rl.brakeTorque, rr.brakeTorque));
 		Run("set car CarControleScript geri true", "set wheelRR WheelCollider motorTorque 5", "set wheelRR WheelCollider brakeTorque 5", "frames 1");
 		Assert.Equal((5f, 5f), (rr.motorTorque, rr.brakeTorque));
 	}
 
 	[Theory]
-	[InlineData(1, 21f, true, 20.99f)]
-	[InlineData(1, 15f, true, 14.99f)]
-	[InlineData(1, 21.5f, true, 21.5f)]
-	[InlineData(1, 14f, false, 14.051f)]
-	[InlineData(1, 20f, false, 20.051f)]
-	[InlineData(1, 13.5f, false, 13.5f)]
-	[InlineData(2, 17f, true, 16.99f)]
-	[InlineData(2, 11f, false, 11.051f)]
-	[InlineData(3, 12f, true, 11.99f)]
-	[InlineData(3, 16f, false, 16.051f)]
-	[InlineData(4, 17f, true, 16.99f)]
-	[InlineData(4, 11f, false, 11.051f)]
-	[InlineData(5, 7f, true, 6.99f)]
-	[InlineData(5, 11f, false, 11.051f)]
-	public void SpeedDecaysWhileDrivingAndRecoversOtherwiseInsideItsBand(int model, float speed, bool ileri, float expected)
+	[InlineData(1, 21f, 1, 20.99f)]
+	[InlineData(1, 15f, 1, 14.99f)]
+	[InlineData(1, 21.5f, 1, 21.5f)]
+	[InlineData(1, 14.5f, 1, 14.5f)]
+	[InlineData(1, 15f, -1, 14.99f)]
+	[InlineData(1, 21.5f, -1, 21.5f)]
+	[InlineData(1, 14f, 0, 14.051f)]
+	[InlineData(1, 20f, 0, 20.051f)]
+	[InlineData(1, 13.5f, 0, 13.5f)]
+	[InlineData(1, 20.5f, 0, 20.5f)]
+	[InlineData(2, 17f, 1, 16.99f)]
+	[InlineData(2, 12f, -1, 11.99f)]
+	[InlineData(2, 11f, 0, 11.051f)]
+	[InlineData(3, 12f, 1, 11.99f)]
+	[InlineData(3, 17f, -1, 16.99f)]
+	[InlineData(3, 16f, 0, 16.051f)]
+	[InlineData(4, 17f, 1, 16.99f)]
+	[InlineData(4, 12f, -1, 11.99f)]
+	[InlineData(4, 11f, 0, 11.051f)]
+	[InlineData(5, 7f, 1, 6.99f)]
+	[InlineData(5, 12f, -1, 11.99f)]
+	[InlineData(5, 11f, 0, 11.051f)]
+	public void SpeedDecaysWhileDrivingAndRecoversOtherwiseInsideItsBand(int model, float speed, int gear, float expected)
 	{
 		Level(model);
-		Run($"set car CarControleScript speed {speed}", $"set car CarControleScript ileri {ileri}", "frames 1");
+		Run($"set car CarControleScript speed {speed}", $"set vites vites dg {gear > 0}", $"set car CarControleScript ileri {gear != 0}", "frames 1");
 		Assert.Equal(expected, Get<CarControleScript>("car").speed, 3);
 	}
 

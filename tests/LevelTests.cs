@@ -103,11 +103,11 @@ public class LevelTests : Scene
 	[InlineData(1, false, "shaderlow", false, "shaderlow", false, "shaderlow")]
 	[InlineData(2, true, "shaderhigh", false, "shadernormal", false, "shaderhigh")]
 	[InlineData(3, true, "shaderhigh", true, "shaderhigh", true, "shaderhigh")]
-	[InlineData(4, true, "shaderhigh", true, "shaderhigh", true, "shaderhigh")]
+	[InlineData(4, false, "shaderlow", false, "shaderlow", false, "shaderlow")]
 	public void GraphicsQualitySetsShadersAndShadows(int grafik, bool carShadows, string cevre, bool cevreShadows, string engeller, bool engellerShadows, string sinyal)
 	{
 		Level();
-		Run($"set butunislemler butunislemler grafik {grafik}", "frames 1");
+		Run("set butunislemler butunislemler grafik 1", "frames 1", $"set butunislemler butunislemler grafik {grafik}", "frames 1");
 		Assert.Equal(carShadows, Get<Renderer>("car").castShadows);
 		Assert.Equal((cevre, cevreShadows), (Get<Renderer>("cevre").material.shader.name, Get<Renderer>("cevre").castShadows));
 		Assert.Equal((engeller, engellerShadows), (Get<Renderer>("engeller").material.shader.name, Get<Renderer>("engeller").castShadows));

@@ -21,6 +21,7 @@ public class SteeringTests : Scene
 		Assert.Equal(0f, Vector2.Distance(pivot, draw.position.center), 3);
 
 		Run($"mouse {Centre.x + 100f} {Centre.y} up", "frames 45");
+		Assert.Equal(0f, direksiyon.EgimiAl());
 		TurnToBothStops(direksiyon.EgimiAl, Centre, "mouse {0} {1} down", "mouse {0} {1}", "mouse {0} {1} up");
 		Turn(Centre, "mouse {0} {1} down", "mouse {0} {1}", 5, -1);
 		Assert.Equal(-45f, Get<WheelCollider>("wheelFL").steerAngle);
@@ -39,6 +40,9 @@ public class SteeringTests : Scene
 		Assert.Equal(-90f, direksiyon.EgimiAl(), 2);
 		Run($"touch 1 {Centre.x + 100f} {Centre.y} Ended", "frames 1", "frames 1");
 		Assert.Equal(-82f, direksiyon.EgimiAl(), 2);
+		Run("frames 45");
+		Assert.Equal(0f, direksiyon.EgimiAl());
+		TurnToBothStops(direksiyon.EgimiAl, Centre, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", "touch 1 {0} {1} Ended");
 	}
 
 	[Fact]
@@ -51,6 +55,7 @@ public class SteeringTests : Scene
 		Turn(direksiyon.direksiyonMerkez, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", 1);
 		Assert.Equal(-90f, direksiyon.EgimiAl(), 2);
 		Run($"touch 1 {direksiyon.direksiyonMerkez.x + 100f} {direksiyon.direksiyonMerkez.y} Ended", "frames 45");
+		Assert.Equal(0f, direksiyon.EgimiAl());
 		TurnToBothStops(direksiyon.EgimiAl, direksiyon.direksiyonMerkez, "touch 1 {0} {1} Began", "touch 1 {0} {1} Moved", "touch 1 {0} {1} Ended");
 	}
 }
