@@ -52,6 +52,7 @@ public class paused : MonoBehaviour
 		kameracevir3.gameObject.SetActive(false);	
 		kameracevir4.gameObject.SetActive(false);	
 		direksiyon.gameObject.SetActive(false);
+		direkkaldirma.gameObject.SetActive(false);
 		// This button hides itself last, and an inactive object gets no more mouse events.
 		// Whatever resumes play must reactivate it.
 		gameObject.SetActive(false);

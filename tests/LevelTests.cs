@@ -50,7 +50,7 @@ public class LevelTests : Scene
 		{
 			Assert.True(Get<Transform>(shown).gameObject.activeSelf, shown);
 		}
-		foreach (string hidden in new[] { "zoomin", "zoomout", "fren", "gaz", "vites", "kameracevir1", "kameracevir2", "kameracevir3", "kameracevir4", "Direksiyon", "paused" })
+		foreach (string hidden in new[] { "zoomin", "zoomout", "fren", "gaz", "vites", "kameracevir1", "kameracevir2", "kameracevir3", "kameracevir4", "Direksiyon", "direkkaldirma", "paused" })
 		{
 			Assert.False(Get<Transform>(hidden).gameObject.activeSelf, hidden);
 		}
