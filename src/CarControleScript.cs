@@ -61,7 +61,7 @@ public class CarControleScript : MonoBehaviour
 
 	public virtual void Start()
 	{
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car1 == true)
+		if (butunis.GetComponent<butunislemler>().car1 == true)
 		{
 			// centerOfMass is a struct property, so it is copied, changed and written back, and
 			// only y changes. Model 1 lowers it to -0.1 and model 2 raises it to 0.6. The other
@@ -70,7 +70,7 @@ public class CarControleScript : MonoBehaviour
 			vector.y = -0.1f;
 			base.rigidbody.centerOfMass = vector;
 		}
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car2 == true)
+		if (butunis.GetComponent<butunislemler>().car2 == true)
 		{
 			Vector3 vector4 = base.rigidbody.centerOfMass;
 			vector4.y = 0.6f;
@@ -78,13 +78,13 @@ public class CarControleScript : MonoBehaviour
 		}
 		// Both steering components are read from the one object named Direksiyon, and either may
 		// be absent. If no object has that name, Find returns null and this line throws.
-		direksiyon = (Direksiyon)GameObject.Find("Direksiyon").GetComponent("Direksiyon");
-		direksiyonAndroid = (DireksiyonAndroid)GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid");
+		direksiyon = GameObject.Find("Direksiyon").GetComponent<Direksiyon>();
+		direksiyonAndroid = GameObject.Find("Direksiyon").GetComponent<DireksiyonAndroid>();
 	}
 
 	public virtual void Update()
 	{
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car1 == true)
+		if (butunis.GetComponent<butunislemler>().car1 == true)
 		{
 			// Drive only when ileri alone is set. With both ileri and geri set, nothing below
 			// writes torque or brake, and speed drifts up as if released.
@@ -92,7 +92,7 @@ public class CarControleScript : MonoBehaviour
 			{
 				// dg picks the direction. True gives positive rear torque, and false gives the
 				// same magnitude negated.
-				if (((vites)vitess.GetComponent(typeof(vites))).dg == true)
+				if (vitess.GetComponent<vites>().dg == true)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -106,7 +106,7 @@ public class CarControleScript : MonoBehaviour
 						speed -= 0.01f;
 					}
 				}
-				else if (!((vites)vitess.GetComponent(typeof(vites))).dg)
+				else if (!vitess.GetComponent<vites>().dg)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -186,11 +186,11 @@ public class CarControleScript : MonoBehaviour
 		}
 		// Models 2 to 4 share the same numbers: drive band [12, 17], recovery band [11, 16] and
 		// turn speed 22.
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car2 == true)
+		if (butunis.GetComponent<butunislemler>().car2 == true)
 		{
 			if (ileri == true && !geri)
 			{
-				if (((vites)vitess.GetComponent(typeof(vites))).dg == true)
+				if (vitess.GetComponent<vites>().dg == true)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -201,7 +201,7 @@ public class CarControleScript : MonoBehaviour
 						speed -= 0.01f;
 					}
 				}
-				else if (!((vites)vitess.GetComponent(typeof(vites))).dg)
+				else if (!vitess.GetComponent<vites>().dg)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -268,11 +268,11 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 		// Every number here matches model 2.
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car3 == true)
+		if (butunis.GetComponent<butunislemler>().car3 == true)
 		{
 			if (ileri == true && !geri)
 			{
-				if (((vites)vitess.GetComponent(typeof(vites))).dg == true)
+				if (vitess.GetComponent<vites>().dg == true)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -283,7 +283,7 @@ public class CarControleScript : MonoBehaviour
 						speed -= 0.01f;
 					}
 				}
-				else if (!((vites)vitess.GetComponent(typeof(vites))).dg)
+				else if (!vitess.GetComponent<vites>().dg)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -345,11 +345,11 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 		// Every number here matches model 2.
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car4 == true)
+		if (butunis.GetComponent<butunislemler>().car4 == true)
 		{
 			if (ileri == true && !geri)
 			{
-				if (((vites)vitess.GetComponent(typeof(vites))).dg == true)
+				if (vitess.GetComponent<vites>().dg == true)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -360,7 +360,7 @@ public class CarControleScript : MonoBehaviour
 						speed -= 0.01f;
 					}
 				}
-				else if (!((vites)vitess.GetComponent(typeof(vites))).dg)
+				else if (!vitess.GetComponent<vites>().dg)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -423,11 +423,11 @@ public class CarControleScript : MonoBehaviour
 		}
 		// Model 5 uses lower bands: drive [7, 12], recovery [6, 11] and turn speed 17. Here 17 -
 		// 5.1 = 11.9 lands inside the drive band.
-		if (((butunislemler)butunis.GetComponent(typeof(butunislemler))).car5 == true)
+		if (butunis.GetComponent<butunislemler>().car5 == true)
 		{
 			if (ileri == true && !geri)
 			{
-				if (((vites)vitess.GetComponent(typeof(vites))).dg == true)
+				if (vitess.GetComponent<vites>().dg == true)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
@@ -438,7 +438,7 @@ public class CarControleScript : MonoBehaviour
 						speed -= 0.01f;
 					}
 				}
-				else if (!((vites)vitess.GetComponent(typeof(vites))).dg)
+				else if (!vitess.GetComponent<vites>().dg)
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
