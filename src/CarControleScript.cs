@@ -66,15 +66,15 @@ public class CarControleScript : MonoBehaviour
 			// centerOfMass is a struct property, so it is copied, changed and written back, and
 			// only y changes. Model 1 lowers it to -0.1 and model 2 raises it to 0.6. The other
 			// models keep whatever it already was.
-			Vector3 vector = base.rigidbody.centerOfMass;
+			Vector3 vector = rigidbody.centerOfMass;
 			vector.y = -0.1f;
-			base.rigidbody.centerOfMass = vector;
+			rigidbody.centerOfMass = vector;
 		}
 		if (butunis.GetComponent<butunislemler>().car2 == true)
 		{
-			Vector3 vector4 = base.rigidbody.centerOfMass;
+			Vector3 vector4 = rigidbody.centerOfMass;
 			vector4.y = 0.6f;
-			base.rigidbody.centerOfMass = vector4;
+			rigidbody.centerOfMass = vector4;
 		}
 		// Both steering components are read from the one object named Direksiyon, and either may
 		// be absent. If no object has that name, Find returns null and this line throws.
@@ -157,12 +157,12 @@ public class CarControleScript : MonoBehaviour
 			// The mouse wheel is used when present and enabled. Otherwise the touch wheel is used,
 			// whether or not it is enabled. Dividing by 8 with the sign flipped maps a wheel angle
 			// of 360 to a steer angle of -45.
-			if ((bool)direksiyon && direksiyon.enabled)
+			if (direksiyon && direksiyon.enabled)
 			{
 				wheelFL.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 			}
-			else if ((bool)direksiyonAndroid)
+			else if (direksiyonAndroid)
 			{
 				wheelFL.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
@@ -241,12 +241,12 @@ public class CarControleScript : MonoBehaviour
 				wheelRR.motorTorque = 0f;
 				wheelRL.motorTorque = 0f;
 			}
-			if ((bool)direksiyon && direksiyon.enabled)
+			if (direksiyon && direksiyon.enabled)
 			{
 				wheelFL.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 			}
-			else if ((bool)direksiyonAndroid)
+			else if (direksiyonAndroid)
 			{
 				wheelFL.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
@@ -321,12 +321,12 @@ public class CarControleScript : MonoBehaviour
 				wheelRR.motorTorque = 0f;
 				wheelRL.motorTorque = 0f;
 			}
-			if ((bool)direksiyon && direksiyon.enabled)
+			if (direksiyon && direksiyon.enabled)
 			{
 				wheelFL.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 			}
-			else if ((bool)direksiyonAndroid)
+			else if (direksiyonAndroid)
 			{
 				wheelFL.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
@@ -398,12 +398,12 @@ public class CarControleScript : MonoBehaviour
 				wheelRR.motorTorque = 0f;
 				wheelRL.motorTorque = 0f;
 			}
-			if ((bool)direksiyon && direksiyon.enabled)
+			if (direksiyon && direksiyon.enabled)
 			{
 				wheelFL.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 			}
-			else if ((bool)direksiyonAndroid)
+			else if (direksiyonAndroid)
 			{
 				wheelFL.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
@@ -476,12 +476,12 @@ public class CarControleScript : MonoBehaviour
 				wheelRR.motorTorque = 0f;
 				wheelRL.motorTorque = 0f;
 			}
-			if ((bool)direksiyon && direksiyon.enabled)
+			if (direksiyon && direksiyon.enabled)
 			{
 				wheelFL.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyon.EgimiAl() * 10 / 80;
 			}
-			else if ((bool)direksiyonAndroid)
+			else if (direksiyonAndroid)
 			{
 				wheelFL.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;
 				wheelFR.steerAngle = -direksiyonAndroid.EgimiAl() * 10 / 80;

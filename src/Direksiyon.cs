@@ -34,8 +34,8 @@ public class Direksiyon : MonoBehaviour
 		// The rect is in GUI space (top-left origin) and sized from screen width only. Its centre
 		// is converted to bottom-left screen space to match mouse input. At 1280x720 the rect is x
 		// 32, y about 395, side about 353, and the centre is about (208, 149).
-		direksiyonKonum = new Rect((float)(Screen.width / 40), (float)Screen.width / 3.24f, (float)Screen.width / 3.63f, (float)Screen.width / 3.63f);
-		direksiyonMerkez = new Vector2(direksiyonKonum.x + direksiyonKonum.width * 0.5f, (float)Screen.height - direksiyonKonum.y - direksiyonKonum.height * 0.5f);
+		direksiyonKonum = new Rect(Screen.width / 40, Screen.width / 3.24f, Screen.width / 3.63f, Screen.width / 3.63f);
+		direksiyonMerkez = new Vector2(direksiyonKonum.x + direksiyonKonum.width * 0.5f, Screen.height - direksiyonKonum.y - direksiyonKonum.height * 0.5f);
 		direksiyonEgim = 0f;
 	}
 
@@ -80,7 +80,7 @@ public class Direksiyon : MonoBehaviour
 			}
 			return;
 		}
-		if (Input.GetMouseButtonDown(0) && direksiyonKonum.Contains(new Vector2(Input.mousePosition.x, (float)Screen.height - Input.mousePosition.y)))
+		if (Input.GetMouseButtonDown(0) && direksiyonKonum.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)))
 		{
 			direksiyonTutuluyor = true;
 			direksiyonEskiEgim = Vector2.Angle(Vector2.up, Input.mousePosition - (Vector3)direksiyonMerkez);
@@ -110,7 +110,7 @@ public class Direksiyon : MonoBehaviour
 	{
 		// The GUI matrix is restored so that later GUI draws are not rotated.
 		Matrix4x4 matrix = GUI.matrix;
-		GUIUtility.RotateAroundPivot((0f - direksiyonEgim) * 1f, direksiyonKonum.center + deltaPivot);
+		GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot);
 		GUI.DrawTexture(direksiyonKonum, direksiyonTexture);
 		GUI.matrix = matrix;
 	}

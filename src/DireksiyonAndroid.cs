@@ -33,8 +33,8 @@ public class DireksiyonAndroid : MonoBehaviour
 	public virtual void Start()
 	{
 		direksiyonTutuluyor = false;
-		direksiyonKonum = new Rect((float)(Screen.width / 40), (float)Screen.width / 3.24f, (float)Screen.width / 3.63f, (float)Screen.width / 3.63f);
-		direksiyonMerkez = new Vector2(direksiyonKonum.x + direksiyonKonum.width * 0.5f, (float)Screen.height - direksiyonKonum.y - direksiyonKonum.height * 0.5f);
+		direksiyonKonum = new Rect(Screen.width / 40, Screen.width / 3.24f, Screen.width / 3.63f, Screen.width / 3.63f);
+		direksiyonMerkez = new Vector2(direksiyonKonum.x + direksiyonKonum.width * 0.5f, Screen.height - direksiyonKonum.y - direksiyonKonum.height * 0.5f);
 		direksiyonEgim = 0f;
 	}
 
@@ -90,7 +90,7 @@ public class DireksiyonAndroid : MonoBehaviour
 		{
 			// Touch y is bottom-up, so it is flipped for the GUI rect. If several touches begin
 			// inside the rect in one frame, the last one is tracked.
-			if (yeniDokunuslar[j].phase == TouchPhase.Began && direksiyonKonum.Contains(new Vector2(yeniDokunuslar[j].position.x, (float)Screen.height - yeniDokunuslar[j].position.y)))
+			if (yeniDokunuslar[j].phase == TouchPhase.Began && direksiyonKonum.Contains(new Vector2(yeniDokunuslar[j].position.x, Screen.height - yeniDokunuslar[j].position.y)))
 			{
 				direksiyonTutuluyor = true;
 				direksiyonEskiEgim = Vector2.Angle(Vector2.up, yeniDokunuslar[j].position - direksiyonMerkez);
@@ -120,7 +120,7 @@ public class DireksiyonAndroid : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		Matrix4x4 matrix = GUI.matrix;
-		GUIUtility.RotateAroundPivot((0f - direksiyonEgim) * 1f, direksiyonKonum.center + deltaPivot);
+		GUIUtility.RotateAroundPivot(-direksiyonEgim, direksiyonKonum.center + deltaPivot);
 		GUI.DrawTexture(direksiyonKonum, direksiyonTexture);
 		GUI.matrix = matrix;
 	}
