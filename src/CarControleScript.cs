@@ -110,8 +110,8 @@ public class CarControleScript : MonoBehaviour
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
-					wheelRR.motorTorque = 0f - speed;
-					wheelRL.motorTorque = 0f - speed;
+					wheelRR.motorTorque = -speed;
+					wheelRL.motorTorque = -speed;
 					if (!(speed > 21f) && !(speed < 15f))
 					{
 						speed -= 0.01f;
@@ -205,8 +205,8 @@ public class CarControleScript : MonoBehaviour
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
-					wheelRR.motorTorque = 0f - speed;
-					wheelRL.motorTorque = 0f - speed;
+					wheelRR.motorTorque = -speed;
+					wheelRL.motorTorque = -speed;
 					if (!(speed > 17f) && !(speed < 12f))
 					{
 						speed -= 0.01f;
@@ -287,8 +287,8 @@ public class CarControleScript : MonoBehaviour
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
-					wheelRR.motorTorque = 0f - speed;
-					wheelRL.motorTorque = 0f - speed;
+					wheelRR.motorTorque = -speed;
+					wheelRL.motorTorque = -speed;
 					if (!(speed > 17f) && !(speed < 12f))
 					{
 						speed -= 0.01f;
@@ -364,8 +364,8 @@ public class CarControleScript : MonoBehaviour
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
-					wheelRR.motorTorque = 0f - speed;
-					wheelRL.motorTorque = 0f - speed;
+					wheelRR.motorTorque = -speed;
+					wheelRL.motorTorque = -speed;
 					if (!(speed > 17f) && !(speed < 12f))
 					{
 						speed -= 0.01f;
@@ -442,8 +442,8 @@ public class CarControleScript : MonoBehaviour
 				{
 					wheelRR.brakeTorque = 0f;
 					wheelRL.brakeTorque = 0f;
-					wheelRR.motorTorque = 0f - speed;
-					wheelRL.motorTorque = 0f - speed;
+					wheelRR.motorTorque = -speed;
+					wheelRL.motorTorque = -speed;
 					if (!(speed > 12f) && !(speed < 7f))
 					{
 						speed -= 0.01f;

@@ -69,9 +69,9 @@ public class Direksiyon : MonoBehaviour
 			{
 				direksiyonEgim = maksimumDonusAcisi;
 			}
-			else if (!(direksiyonEgim >= 0f - maksimumDonusAcisi))
+			else if (!(direksiyonEgim >= -maksimumDonusAcisi))
 			{
-				direksiyonEgim = 0f - maksimumDonusAcisi;
+				direksiyonEgim = -maksimumDonusAcisi;
 			}
 			direksiyonEskiEgim = num;
 			if (Input.GetMouseButtonUp(0))

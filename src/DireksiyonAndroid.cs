@@ -78,9 +78,9 @@ public class DireksiyonAndroid : MonoBehaviour
 			{
 				direksiyonEgim = maksimumDonusAcisi;
 			}
-			else if (!(direksiyonEgim >= 0f - maksimumDonusAcisi))
+			else if (!(direksiyonEgim >= -maksimumDonusAcisi))
 			{
-				direksiyonEgim = 0f - maksimumDonusAcisi;
+				direksiyonEgim = -maksimumDonusAcisi;
 			}
 			direksiyonEskiEgim = aci;
 			return;
