@@ -101,7 +101,7 @@ public class CarControleScript : MonoBehaviour
 					// speed doubles as motor torque. While driving it falls 0.01 per frame, but
 					// only inside [15, 21]. From 20 it takes about 500 frames to drop below 15,
 					// and then it holds.
-					if (!(speed > 21f) && !(speed < 15f))
+					if (speed <= 21f && speed >= 15f)
 					{
 						speed -= 0.01f;
 					}
@@ -112,13 +112,13 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = -speed;
 					wheelRL.motorTorque = -speed;
-					if (!(speed > 21f) && !(speed < 15f))
+					if (speed <= 21f && speed >= 15f)
 					{
 						speed -= 0.01f;
 					}
 				}
 			}
-			else if (!(speed > 20f) && !(speed < 14f))
+			else if (speed <= 20f && speed >= 14f)
 			{
 				// When not driving, speed recovers 0.051 per frame, but only inside [14, 20], so
 				// it stops just above 20. Steps are per frame, not scaled by deltaTime.
@@ -127,15 +127,15 @@ public class CarControleScript : MonoBehaviour
 			// This is the turn window. When wheelFLdonmeacisi yaw is 30 to 46 degrees either side
 			// of zero, speed is forced to 28. localEulerAngles reads 0 to 360, so the negative
 			// side shows as 314 to 330.
-			if (!(wheelFLdonmeacisi.transform.localEulerAngles.y < 314f) && wheelFLdonmeacisi.transform.localEulerAngles.y <= 330f)
+			if (wheelFLdonmeacisi.transform.localEulerAngles.y >= 314f && wheelFLdonmeacisi.transform.localEulerAngles.y <= 330f)
 			{
 				speed = 28f;
 			}
-			else if (!(wheelFLdonmeacisi.transform.localEulerAngles.y > 46f) && !(wheelFLdonmeacisi.transform.localEulerAngles.y < 30f))
+			else if (wheelFLdonmeacisi.transform.localEulerAngles.y <= 46f && wheelFLdonmeacisi.transform.localEulerAngles.y >= 30f)
 			{
 				speed = 28f;
 			}
-			else if (!(speed > 28.1f) && !(speed < 25.2f))
+			else if (speed <= 28.1f && speed >= 25.2f)
 			{
 				// This fires on leaving the window: 28 - 11 = 17, which drops speed straight back
 				// into the drive band. The [25.2, 28.1] test keeps it from firing at ordinary
@@ -196,7 +196,7 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = speed;
 					wheelRL.motorTorque = speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
@@ -207,26 +207,26 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = -speed;
 					wheelRL.motorTorque = -speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
 				}
 			}
-			else if (!(speed > 16f) && !(speed < 11f))
+			else if (speed <= 16f && speed >= 11f)
 			{
 				speed += 0.051f;
 			}
 			// Here the windows lie 30 to 45 degrees either side of 90, not of 0.
-			if (!(wheelFLdonmeacisi.transform.localEulerAngles.y < 45f) && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
+			if (wheelFLdonmeacisi.transform.localEulerAngles.y >= 45f && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
 			{
 				speed = 22f;
 			}
-			else if (!(wheelFLdonmeacisi.transform.localEulerAngles.y > 135f) && !(wheelFLdonmeacisi.transform.localEulerAngles.y < 120f))
+			else if (wheelFLdonmeacisi.transform.localEulerAngles.y <= 135f && wheelFLdonmeacisi.transform.localEulerAngles.y >= 120f)
 			{
 				speed = 22f;
 			}
-			else if (!(speed > 22.1f) && !(speed < 20.2f))
+			else if (speed <= 22.1f && speed >= 20.2f)
 			{
 				// 22 - 5 = 17, the top of the drive band, so speed resumes decaying from there.
 				speed -= 5f;
@@ -278,7 +278,7 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = speed;
 					wheelRL.motorTorque = speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
@@ -289,25 +289,25 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = -speed;
 					wheelRL.motorTorque = -speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
 				}
 			}
-			else if (!(speed > 16f) && !(speed < 11f))
+			else if (speed <= 16f && speed >= 11f)
 			{
 				speed += 0.051f;
 			}
-			if (!(wheelFLdonmeacisi.transform.localEulerAngles.y < 45f) && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
+			if (wheelFLdonmeacisi.transform.localEulerAngles.y >= 45f && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
 			{
 				speed = 22f;
 			}
-			else if (!(wheelFLdonmeacisi.transform.localEulerAngles.y > 135f) && !(wheelFLdonmeacisi.transform.localEulerAngles.y < 120f))
+			else if (wheelFLdonmeacisi.transform.localEulerAngles.y <= 135f && wheelFLdonmeacisi.transform.localEulerAngles.y >= 120f)
 			{
 				speed = 22f;
 			}
-			else if (!(speed > 22.1f) && !(speed < 20.2f))
+			else if (speed <= 22.1f && speed >= 20.2f)
 			{
 				speed -= 5f;
 			}
@@ -355,7 +355,7 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = speed;
 					wheelRL.motorTorque = speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
@@ -366,25 +366,25 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = -speed;
 					wheelRL.motorTorque = -speed;
-					if (!(speed > 17f) && !(speed < 12f))
+					if (speed <= 17f && speed >= 12f)
 					{
 						speed -= 0.01f;
 					}
 				}
 			}
-			else if (!(speed > 16f) && !(speed < 11f))
+			else if (speed <= 16f && speed >= 11f)
 			{
 				speed += 0.051f;
 			}
-			if (!(wheelFLdonmeacisi.transform.localEulerAngles.y < 45f) && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
+			if (wheelFLdonmeacisi.transform.localEulerAngles.y >= 45f && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
 			{
 				speed = 22f;
 			}
-			else if (!(wheelFLdonmeacisi.transform.localEulerAngles.y > 135f) && !(wheelFLdonmeacisi.transform.localEulerAngles.y < 120f))
+			else if (wheelFLdonmeacisi.transform.localEulerAngles.y <= 135f && wheelFLdonmeacisi.transform.localEulerAngles.y >= 120f)
 			{
 				speed = 22f;
 			}
-			else if (!(speed > 22.1f) && !(speed < 20.2f))
+			else if (speed <= 22.1f && speed >= 20.2f)
 			{
 				speed -= 5f;
 			}
@@ -433,7 +433,7 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = speed;
 					wheelRL.motorTorque = speed;
-					if (!(speed > 12f) && !(speed < 7f))
+					if (speed <= 12f && speed >= 7f)
 					{
 						speed -= 0.01f;
 					}
@@ -444,25 +444,25 @@ public class CarControleScript : MonoBehaviour
 					wheelRL.brakeTorque = 0f;
 					wheelRR.motorTorque = -speed;
 					wheelRL.motorTorque = -speed;
-					if (!(speed > 12f) && !(speed < 7f))
+					if (speed <= 12f && speed >= 7f)
 					{
 						speed -= 0.01f;
 					}
 				}
 			}
-			else if (!(speed > 11f) && !(speed < 6f))
+			else if (speed <= 11f && speed >= 6f)
 			{
 				speed += 0.051f;
 			}
-			if (!(wheelFLdonmeacisi.transform.localEulerAngles.y < 45f) && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
+			if (wheelFLdonmeacisi.transform.localEulerAngles.y >= 45f && wheelFLdonmeacisi.transform.localEulerAngles.y <= 60f)
 			{
 				speed = 17f;
 			}
-			else if (!(wheelFLdonmeacisi.transform.localEulerAngles.y > 135f) && !(wheelFLdonmeacisi.transform.localEulerAngles.y < 120f))
+			else if (wheelFLdonmeacisi.transform.localEulerAngles.y <= 135f && wheelFLdonmeacisi.transform.localEulerAngles.y >= 120f)
 			{
 				speed = 17f;
 			}
-			else if (!(speed > 17.1f) && !(speed < 15.2f))
+			else if (speed <= 17.1f && speed >= 15.2f)
 			{
 				speed -= 5.1f;
 			}

@@ -54,9 +54,9 @@ public class Direksiyon : MonoBehaviour
 			// of the centre supplies the sign. Within 20 px the change is skipped, but the
 			// reference angle still updates.
 			float num = Vector2.Angle(Vector2.up, vector - direksiyonMerkez);
-			if (!(Vector2.Distance(vector, direksiyonMerkez) <= 20f))
+			if (Vector2.Distance(vector, direksiyonMerkez) > 20f)
 			{
-				if (!(vector.x <= direksiyonMerkez.x))
+				if (vector.x > direksiyonMerkez.x)
 				{
 					direksiyonEgim -= num - direksiyonEskiEgim;
 				}
@@ -65,11 +65,11 @@ public class Direksiyon : MonoBehaviour
 					direksiyonEgim += num - direksiyonEskiEgim;
 				}
 			}
-			if (!(direksiyonEgim <= maksimumDonusAcisi))
+			if (direksiyonEgim > maksimumDonusAcisi)
 			{
 				direksiyonEgim = maksimumDonusAcisi;
 			}
-			else if (!(direksiyonEgim >= -maksimumDonusAcisi))
+			else if (direksiyonEgim < -maksimumDonusAcisi)
 			{
 				direksiyonEgim = -maksimumDonusAcisi;
 			}
@@ -92,11 +92,11 @@ public class Direksiyon : MonoBehaviour
 		// At 400 degrees per second, a full 360 returns in 0.9 s. The last step snaps to zero
 		// rather than overshooting.
 		float num2 = direksiyonDuzelmeHizi * Time.deltaTime;
-		if (!(Mathf.Abs(num2) <= Mathf.Abs(direksiyonEgim)))
+		if (Mathf.Abs(num2) > Mathf.Abs(direksiyonEgim))
 		{
 			direksiyonEgim = 0f;
 		}
-		else if (!(direksiyonEgim <= 0f))
+		else if (direksiyonEgim > 0f)
 		{
 			direksiyonEgim -= num2;
 		}

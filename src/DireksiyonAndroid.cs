@@ -63,9 +63,9 @@ public class DireksiyonAndroid : MonoBehaviour
 				}
 			}
 			float aci = Vector2.Angle(Vector2.up, parmakKonum - direksiyonMerkez);
-			if (!(Vector2.Distance(parmakKonum, direksiyonMerkez) <= 20f))
+			if (Vector2.Distance(parmakKonum, direksiyonMerkez) > 20f)
 			{
-				if (!(parmakKonum.x <= direksiyonMerkez.x))
+				if (parmakKonum.x > direksiyonMerkez.x)
 				{
 					direksiyonEgim -= aci - direksiyonEskiEgim;
 				}
@@ -74,11 +74,11 @@ public class DireksiyonAndroid : MonoBehaviour
 					direksiyonEgim += aci - direksiyonEskiEgim;
 				}
 			}
-			if (!(direksiyonEgim <= maksimumDonusAcisi))
+			if (direksiyonEgim > maksimumDonusAcisi)
 			{
 				direksiyonEgim = maksimumDonusAcisi;
 			}
-			else if (!(direksiyonEgim >= -maksimumDonusAcisi))
+			else if (direksiyonEgim < -maksimumDonusAcisi)
 			{
 				direksiyonEgim = -maksimumDonusAcisi;
 			}
@@ -103,11 +103,11 @@ public class DireksiyonAndroid : MonoBehaviour
 			return;
 		}
 		float duzelme = direksiyonDuzelmeHizi * Time.deltaTime;
-		if (!(Mathf.Abs(duzelme) <= Mathf.Abs(direksiyonEgim)))
+		if (Mathf.Abs(duzelme) > Mathf.Abs(direksiyonEgim))
 		{
 			direksiyonEgim = 0f;
 		}
-		else if (!(direksiyonEgim <= 0f))
+		else if (direksiyonEgim > 0f)
 		{
 			direksiyonEgim -= duzelme;
 		}
