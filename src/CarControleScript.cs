@@ -175,13 +175,11 @@ public class CarControleScript : MonoBehaviour
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
 			// After the spin about z, only yaw is overwritten with the collider's steer angle, so
 			// the mesh shows steering and keeps its spin.
-			float y = wheelFL.steerAngle;
 			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = y;
+			vector.y = wheelFL.steerAngle;
 			wheelFLTrans.localEulerAngles = vector;
-			float y2 = wheelFR.steerAngle;
 			Vector3 vector4 = wheelFRTrans.localEulerAngles;
-			vector4.y = y2;
+			vector4.y = wheelFR.steerAngle;
 			wheelFRTrans.localEulerAngles = vector4;
 		}
 		// Models 2 to 4 share the same numbers: drive band [12, 17], recovery band [11, 16] and
@@ -258,13 +256,11 @@ public class CarControleScript : MonoBehaviour
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
 			// In models 2 to 5 the front meshes carry a 90 degree yaw offset, so a straight wheel
 			// shows y = 90.
-			float num = wheelFL.steerAngle + 90f;
 			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = num;
+			vector.y = wheelFL.steerAngle + 90f;
 			wheelFLTrans.localEulerAngles = vector;
-			float num2 = wheelFR.steerAngle + 90f;
 			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = num2;
+			vector3.y = wheelFR.steerAngle + 90f;
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 		// Every number here matches model 2.
@@ -335,13 +331,11 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.Rotate(0f, 0f, -wheelFR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRRTrans.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			float num3 = wheelFL.steerAngle + 90f;
 			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = num3;
+			vector.y = wheelFL.steerAngle + 90f;
 			wheelFLTrans.localEulerAngles = vector;
-			float num4 = wheelFR.steerAngle + 90f;
 			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = num4;
+			vector3.y = wheelFR.steerAngle + 90f;
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 		// Every number here matches model 2.
@@ -412,13 +406,11 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.Rotate(0f, 0f, -wheelFR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRRTrans.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			float num5 = wheelFL.steerAngle + 90f;
 			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = num5;
+			vector.y = wheelFL.steerAngle + 90f;
 			wheelFLTrans.localEulerAngles = vector;
-			float num6 = wheelFR.steerAngle + 90f;
 			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = num6;
+			vector3.y = wheelFR.steerAngle + 90f;
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 		// Model 5 uses lower bands: drive [7, 12], recovery [6, 11] and turn speed 17. Here 17 -
@@ -493,13 +485,11 @@ public class CarControleScript : MonoBehaviour
 			// The second rear meshes take their spin from the main rear colliders' rpm.
 			wheelRRTrans2.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans2.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			float num7 = wheelFL.steerAngle + 90f;
 			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = num7;
+			vector.y = wheelFL.steerAngle + 90f;
 			wheelFLTrans.localEulerAngles = vector;
-			float num8 = wheelFR.steerAngle + 90f;
 			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = num8;
+			vector3.y = wheelFR.steerAngle + 90f;
 			wheelFRTrans.localEulerAngles = vector3;
 		}
 	}

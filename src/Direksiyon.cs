@@ -48,8 +48,7 @@ public class Direksiyon : MonoBehaviour
 	{
 		if (direksiyonTutuluyor)
 		{
-			Vector2 vector = default(Vector2);
-			vector = Input.mousePosition;
+			Vector2 vector = Input.mousePosition;
 			// Vector2.Angle is unsigned, running 0 to 180 from straight up, so the pointer's side
 			// of the centre supplies the sign. Within 20 px the change is skipped, but the
 			// reference angle still updates.
