@@ -66,15 +66,15 @@ public class CarControleScript : MonoBehaviour
 			// centerOfMass is a struct property, so it is copied, changed and written back, and
 			// only y changes. Model 1 lowers it to -0.1 and model 2 raises it to 0.6. The other
 			// models keep whatever it already was.
-			Vector3 vector = rigidbody.centerOfMass;
-			vector.y = -0.1f;
-			rigidbody.centerOfMass = vector;
+			Vector3 agirlikMerkezi = rigidbody.centerOfMass;
+			agirlikMerkezi.y = -0.1f;
+			rigidbody.centerOfMass = agirlikMerkezi;
 		}
 		if (butunis.GetComponent<butunislemler>().car2 == true)
 		{
-			Vector3 vector4 = rigidbody.centerOfMass;
-			vector4.y = 0.6f;
-			rigidbody.centerOfMass = vector4;
+			Vector3 agirlikMerkezi = rigidbody.centerOfMass;
+			agirlikMerkezi.y = 0.6f;
+			rigidbody.centerOfMass = agirlikMerkezi;
 		}
 		// Both steering components are read from the one object named Direksiyon, and either may
 		// be absent. If no object has that name, Find returns null and this line throws.

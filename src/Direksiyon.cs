@@ -48,20 +48,20 @@ public class Direksiyon : MonoBehaviour
 	{
 		if (direksiyonTutuluyor)
 		{
-			Vector2 vector = Input.mousePosition;
+			Vector2 fareKonum = Input.mousePosition;
 			// Vector2.Angle is unsigned, running 0 to 180 from straight up, so the pointer's side
 			// of the centre supplies the sign. Within 20 px the change is skipped, but the
 			// reference angle still updates.
-			float num = Vector2.Angle(Vector2.up, vector - direksiyonMerkez);
-			if (Vector2.Distance(vector, direksiyonMerkez) > 20f)
+			float aci = Vector2.Angle(Vector2.up, fareKonum - direksiyonMerkez);
+			if (Vector2.Distance(fareKonum, direksiyonMerkez) > 20f)
 			{
-				if (vector.x > direksiyonMerkez.x)
+				if (fareKonum.x > direksiyonMerkez.x)
 				{
-					direksiyonEgim -= num - direksiyonEskiEgim;
+					direksiyonEgim -= aci - direksiyonEskiEgim;
 				}
 				else
 				{
-					direksiyonEgim += num - direksiyonEskiEgim;
+					direksiyonEgim += aci - direksiyonEskiEgim;
 				}
 			}
 			if (direksiyonEgim > maksimumDonusAcisi)
@@ -72,7 +72,7 @@ public class Direksiyon : MonoBehaviour
 			{
 				direksiyonEgim = -maksimumDonusAcisi;
 			}
-			direksiyonEskiEgim = num;
+			direksiyonEskiEgim = aci;
 			if (Input.GetMouseButtonUp(0))
 			{
 				direksiyonTutuluyor = false;
@@ -90,18 +90,18 @@ public class Direksiyon : MonoBehaviour
 		}
 		// At 400 degrees per second, a full 360 returns in 0.9 s. The last step snaps to zero
 		// rather than overshooting.
-		float num2 = direksiyonDuzelmeHizi * Time.deltaTime;
-		if (Mathf.Abs(num2) > Mathf.Abs(direksiyonEgim))
+		float duzelme = direksiyonDuzelmeHizi * Time.deltaTime;
+		if (Mathf.Abs(duzelme) > Mathf.Abs(direksiyonEgim))
 		{
 			direksiyonEgim = 0f;
 		}
 		else if (direksiyonEgim > 0f)
 		{
-			direksiyonEgim -= num2;
+			direksiyonEgim -= duzelme;
 		}
 		else
 		{
-			direksiyonEgim += num2;
+			direksiyonEgim += duzelme;
 		}
 	}
 

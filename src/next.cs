@@ -11,9 +11,9 @@ public class next: MonoBehaviour
 	public void  Update (){ 
 
 	// Only a touch that begins inside this button's texture counts as a press.
-	foreach(Touch ua in Input.touches)
+	foreach(Touch dokunus in Input.touches)
 			{
-			if (ua.phase == TouchPhase.Began && buton.HitTest(ua.position))
+			if (dokunus.phase == TouchPhase.Began && buton.HitTest(dokunus.position))
 			{
 
 	// LoadLevel takes effect after the current frame, so loadedLevelName keeps its value through
