@@ -175,12 +175,12 @@ public class CarControleScript : MonoBehaviour
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
 			// After the spin about z, only yaw is overwritten with the collider's steer angle, so
 			// the mesh shows steering and keeps its spin.
-			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = wheelFL.steerAngle;
-			wheelFLTrans.localEulerAngles = vector;
-			Vector3 vector4 = wheelFRTrans.localEulerAngles;
-			vector4.y = wheelFR.steerAngle;
-			wheelFRTrans.localEulerAngles = vector4;
+			Vector3 solAci = wheelFLTrans.localEulerAngles;
+			solAci.y = wheelFL.steerAngle;
+			wheelFLTrans.localEulerAngles = solAci;
+			Vector3 sagAci = wheelFRTrans.localEulerAngles;
+			sagAci.y = wheelFR.steerAngle;
+			wheelFRTrans.localEulerAngles = sagAci;
 		}
 		// Models 2 to 4 share the same numbers: drive band [12, 17], recovery band [11, 16] and
 		// turn speed 22.
@@ -256,12 +256,12 @@ public class CarControleScript : MonoBehaviour
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
 			// In models 2 to 5 the front meshes carry a 90 degree yaw offset, so a straight wheel
 			// shows y = 90.
-			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = wheelFL.steerAngle + 90f;
-			wheelFLTrans.localEulerAngles = vector;
-			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = wheelFR.steerAngle + 90f;
-			wheelFRTrans.localEulerAngles = vector3;
+			Vector3 solAci = wheelFLTrans.localEulerAngles;
+			solAci.y = wheelFL.steerAngle + 90f;
+			wheelFLTrans.localEulerAngles = solAci;
+			Vector3 sagAci = wheelFRTrans.localEulerAngles;
+			sagAci.y = wheelFR.steerAngle + 90f;
+			wheelFRTrans.localEulerAngles = sagAci;
 		}
 		// Every number here matches model 2.
 		if (butunis.GetComponent<butunislemler>().car3 == true)
@@ -331,12 +331,12 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.Rotate(0f, 0f, -wheelFR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRRTrans.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = wheelFL.steerAngle + 90f;
-			wheelFLTrans.localEulerAngles = vector;
-			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = wheelFR.steerAngle + 90f;
-			wheelFRTrans.localEulerAngles = vector3;
+			Vector3 solAci = wheelFLTrans.localEulerAngles;
+			solAci.y = wheelFL.steerAngle + 90f;
+			wheelFLTrans.localEulerAngles = solAci;
+			Vector3 sagAci = wheelFRTrans.localEulerAngles;
+			sagAci.y = wheelFR.steerAngle + 90f;
+			wheelFRTrans.localEulerAngles = sagAci;
 		}
 		// Every number here matches model 2.
 		if (butunis.GetComponent<butunislemler>().car4 == true)
@@ -406,12 +406,12 @@ public class CarControleScript : MonoBehaviour
 			wheelFRTrans.Rotate(0f, 0f, -wheelFR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRRTrans.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = wheelFL.steerAngle + 90f;
-			wheelFLTrans.localEulerAngles = vector;
-			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = wheelFR.steerAngle + 90f;
-			wheelFRTrans.localEulerAngles = vector3;
+			Vector3 solAci = wheelFLTrans.localEulerAngles;
+			solAci.y = wheelFL.steerAngle + 90f;
+			wheelFLTrans.localEulerAngles = solAci;
+			Vector3 sagAci = wheelFRTrans.localEulerAngles;
+			sagAci.y = wheelFR.steerAngle + 90f;
+			wheelFRTrans.localEulerAngles = sagAci;
 		}
 		// Model 5 uses lower bands: drive [7, 12], recovery [6, 11] and turn speed 17. Here 17 -
 		// 5.1 = 11.9 lands inside the drive band.
@@ -485,12 +485,12 @@ public class CarControleScript : MonoBehaviour
 			// The second rear meshes take their spin from the main rear colliders' rpm.
 			wheelRRTrans2.Rotate(0f, 0f, wheelRR.rpm / 60f * -360f * Time.deltaTime);
 			wheelRLTrans2.Rotate(0f, 0f, wheelRL.rpm / 60f * -360f * Time.deltaTime);
-			Vector3 vector = wheelFLTrans.localEulerAngles;
-			vector.y = wheelFL.steerAngle + 90f;
-			wheelFLTrans.localEulerAngles = vector;
-			Vector3 vector3 = wheelFRTrans.localEulerAngles;
-			vector3.y = wheelFR.steerAngle + 90f;
-			wheelFRTrans.localEulerAngles = vector3;
+			Vector3 solAci = wheelFLTrans.localEulerAngles;
+			solAci.y = wheelFL.steerAngle + 90f;
+			wheelFLTrans.localEulerAngles = solAci;
+			Vector3 sagAci = wheelFRTrans.localEulerAngles;
+			sagAci.y = wheelFR.steerAngle + 90f;
+			wheelFRTrans.localEulerAngles = sagAci;
 		}
 	}
 }
